@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using inTouch.Controls;
 using inTouch.Enums;
-using inTouch.Tools.OsHelper;
-using YRUtils;
 
 namespace inTouch.Tools
 {
