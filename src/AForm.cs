@@ -457,10 +457,9 @@ namespace inTouch
             {
                 if (dialog.addItems.Count > 0 || dialog.delNames.Count > 0)
                 {
-                    // Removing a page while enumerating the same collection changes it during the
-                    // loop; updatePagetText runs once per visited page, not once after all
-                    // removals.
-                    foreach (TabPage tp in tabControl1.TabPages)
+                    // Enumerates a copy, since removing a page from the collection being enumerated
+                    // skips the page after it; updatePagetText runs once per visited page.
+                    foreach (TabPage tp in new System.Collections.ArrayList(tabControl1.TabPages))
                     {//删除需要移除的项目
                         if (dialog.delNames.Contains(tp.Name))
                         {
@@ -702,9 +701,9 @@ namespace inTouch
             if (!String.IsNullOrEmpty(formCustomSitePage.tabName))
             {
                 sitePage.sitePageName = formCustomSitePage.tabName;
-                // The number is rebuilt from the tab page's TabIndex, not its position in the tab
-                // strip, so it matches the other tab numbers only when the two agree.
-                sitePage.Parent.Text = ((int)(sitePage.Parent.TabIndex + 1)) + "." + formCustomSitePage.tabName;
+                // The number is rebuilt from the tab page's position in the tab strip, as
+                // updatePagetText numbers the others.
+                sitePage.Parent.Text = (tabControl1.TabPages.IndexOf((TabPage)sitePage.Parent) + 1) + "." + formCustomSitePage.tabName;
                 saveTabs();
                 // Saving the tab list and renaming the stored page data are separate steps on
                 // separate threads; neither waits for the other.
@@ -722,9 +721,9 @@ namespace inTouch
                 ContextMenuStrip cms = toolStripDropDownItem.Owner as ContextMenuStrip;
                 SitePage sitePage = cms.SourceControl as SitePage;
                 TabPage tpg = sitePage.Parent as TabPage;
-                // Tabs after the removed one keep their old number prefixes here, because
-                // updatePagetText is not called on this path.
+                // The tabs after the removed one are renumbered from its place on.
                 tabControl1.TabPages.Remove(tpg);
+                updatePagetText();
                 saveTabs();
             }
 

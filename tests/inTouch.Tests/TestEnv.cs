@@ -1,0 +1,215 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using inTouch.Controls;
+using inTouch.Tools;
+using NUnit.Framework;
+
+[assembly: Apartment(ApartmentState.STA)]
+
+namespace inTouch.Tests
+{
+    /// <summary>
+    /// Starts the LeanCloud stand-in (stubs/leancloud) for the whole run, on the port that App.config names.
+    /// </summary>
+    [SetUpFixture]
+    public class TestEnv
+    {
+        public static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TestEnv).Assembly.Location), "../../../../.."));
+        private static Process server;
+
+        [OneTimeSetUp]
+        public void startAll()
+        {
+            startServer();
+        }
+
+        [OneTimeTearDown]
+        public void stopAll()
+        {
+            stopServer();
+        }
+
+        /// <summary>A fresh server holds only the seed.</summary>
+        public static void startServer()
+        {
+            int port = new Uri(ConfigurationManager.AppSettings["leanCloudServer"]).Port;
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + root + "/stubs/leancloud/server.py\" " + port) { UseShellExecute = false });
+            UiTest.waitFor(InternetConnectionUtil.online);
+        }
+
+        public static void stopServer()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// Drives the program's windows as a user would: handlers run through the events that call them,
+    /// and each dialog is answered by a timer once it is shown. Every test starts from empty config folders.
+    /// </summary>
+    public abstract class UiTest
+    {
+        protected AForm form;
+
+        [SetUp]
+        public void clean()
+        {
+            foreach (string dir in new[] { AppConstant.userConfigDir, AppConstant.exeConfigDir })
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+            UpdateUtil.downloadUrl = string.Empty;
+        }
+
+        [TearDown]
+        public void closeAll()
+        {
+            foreach (Form f in new ArrayList(Application.OpenForms))
+            {
+                f.Dispose();
+            }
+        }
+
+        /// <summary>Starts the window and waits for the online check to write the category copy.</summary>
+        protected void start()
+        {
+            startOffline();
+            waitFor(() => File.Exists(AppConstant.categoryFileName) && (bool)get(form, "onlineFlag"));
+        }
+
+        protected void startOffline()
+        {
+            form = new AForm(false);
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public static void waitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    Assert.Fail("timed out");
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static object get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Calls a handler or a protected On… method, as the event or the system would.</summary>
+        public static object call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        public static void click(Control c)
+        {
+            call(c, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Runs act on the next dialog that is shown, as soon as it is up.</summary>
+        public static void answer(Action<Form> act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!(f is AForm) && f.Visible)
+                    {
+                        timer.Stop();
+                        act(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Presses the button with this text in a dialog (MessageBox buttons read OK, Cancel, Yes, No).</summary>
+        public static void press(Form f, string text)
+        {
+            f.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        public static void fill(Form f, string name, string text)
+        {
+            f.Controls.Find(name, true)[0].Text = text;
+        }
+
+        /// <summary>Fills the tile dialog's three boxes and presses 确定.</summary>
+        public static void fillTile(Form f, string name, string url, string key)
+        {
+            fill(f, "textBoxName", name);
+            fill(f, "textBoxUrl", url);
+            ((ComboBox)f.Controls.Find("comboBoxKey", true)[0]).SelectedItem = key;
+            press(f, "确定");
+        }
+
+        protected TabControl tabs
+        {
+            get { return (TabControl)get(form, "tabControl1"); }
+        }
+
+        protected SitePage page(int index)
+        {
+            return (SitePage)tabs.TabPages[index].Controls[0];
+        }
+
+        protected static List<NetItem> tiles(Control panel)
+        {
+            return panel.Controls.OfType<NetItem>().ToList();
+        }
+
+        protected static string sitesFile(string id)
+        {
+            return AppConstant.userConfigDir + "/" + AppConstant.configFilePrefix + id + AppConstant.xmlSufix;
+        }
+
+        /// <summary>Waits until the file can be read and satisfies done; saves run on their own threads.</summary>
+        protected static XmlDocument waitXml(string file, Func<XmlDocument, bool> done)
+        {
+            XmlDocument doc = null;
+            waitFor(() =>
+            {
+                try
+                {
+                    doc = new XmlDocument();
+                    doc.Load(file);
+                    return done(doc);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            });
+            return doc;
+        }
+
+        protected static string[] texts(XmlDocument doc, string xpath)
+        {
+            return doc.SelectNodes(xpath).Cast<XmlNode>().Select(n => n.InnerText).ToArray();
+        }
+    }
+}
