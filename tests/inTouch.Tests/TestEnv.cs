@@ -153,6 +153,12 @@ namespace inTouch.Tests
             f.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
+        /// <summary>The text of a MessageBox (Mono's MessageBoxForm keeps it in msgbox_text).</summary>
+        public static string message(Form f)
+        {
+            return (string)get(f, "msgbox_text");
+        }
+
         public static void fill(Form f, string name, string text)
         {
             f.Controls.Find(name, true)[0].Text = text;
@@ -165,6 +171,13 @@ namespace inTouch.Tests
             fill(f, "textBoxUrl", url);
             ((ComboBox)f.Controls.Find("comboBoxKey", true)[0]).SelectedItem = key;
             press(f, "确定");
+        }
+
+        /// <summary>Right-clicks the control (WM_CONTEXTMENU, as the system sends it) and picks the menu entry.</summary>
+        public static void menu(Control target, object owner, string item)
+        {
+            call(target, "WndProc", Message.Create(target.Handle, 0x7B, target.Handle, new IntPtr(-1)));
+            ((ToolStripMenuItem)get(owner, item)).PerformClick();
         }
 
         protected TabControl tabs
@@ -205,6 +218,26 @@ namespace inTouch.Tests
                 }
             });
             return doc;
+        }
+
+        /// <summary>Writes a page's sites file as the program saves it: name, url, key per site.</summary>
+        protected static void writeSites(string id, params string[] nameUrlKey)
+        {
+            Directory.CreateDirectory(AppConstant.userConfigDir);
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("sites");
+            doc.AppendChild(root);
+            for (int i = 0; i < nameUrlKey.Length; i += 3)
+            {
+                XmlElement site = doc.CreateElement("site");
+                string[] parts = { "name", "url", "key" };
+                for (int j = 0; j < 3; j++)
+                {
+                    site.AppendChild(doc.CreateElement(parts[j])).InnerText = nameUrlKey[i + j];
+                }
+                root.AppendChild(site);
+            }
+            doc.Save(sitesFile(id));
         }
 
         protected static string[] texts(XmlDocument doc, string xpath)
