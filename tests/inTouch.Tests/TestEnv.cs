@@ -200,7 +200,10 @@ namespace inTouch.Tests
             return AppConstant.userConfigDir + "/" + AppConstant.configFilePrefix + id + AppConstant.xmlSufix;
         }
 
-        /// <summary>Waits until the file can be read and satisfies done; saves run on their own threads.</summary>
+        /// <summary>
+        /// Waits until the file can be read and satisfies done; saves run on their own threads. It is read
+        /// with write sharing, so that a save that starts meanwhile is not refused.
+        /// </summary>
         protected static XmlDocument waitXml(string file, Func<XmlDocument, bool> done)
         {
             XmlDocument doc = null;
@@ -209,7 +212,10 @@ namespace inTouch.Tests
                 try
                 {
                     doc = new XmlDocument();
-                    doc.Load(file);
+                    using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+                    {
+                        doc.Load(stream);
+                    }
                     return done(doc);
                 }
                 catch (Exception)
