@@ -13,14 +13,22 @@ namespace inTouch.Tests
             get { return tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray(); }
         }
 
-        /// <summary>Makes a custom page through 自定义桌面 and waits for its save, as saves may overtake each other.</summary>
+        /// <summary>
+        /// Waits for the tabs file to hold the tabs as they stand: saves run on their own threads, and one
+        /// still writing when the next starts would refuse it.
+        /// </summary>
+        private void waitSaved()
+        {
+            assertTabsFile(tabTexts.Select(t => t.Substring(t.IndexOf('.') + 1)).ToArray());
+        }
+
         private void addCustomPage(string name)
         {
             answer(f => { fill(f, "textBoxName", name); press(f, "确定"); });
             click((Control)get(form, "buttonSelfDefind"));
             if (name != "")
             {
-                waitXml(AppConstant.configTabFileName, d => texts(d, "/tabs/tab/@name").Last() == name);
+                waitSaved();
             }
         }
 
@@ -43,6 +51,7 @@ namespace inTouch.Tests
                 press(f, "确定");
             });
             click((Control)get(form, "buttonMore"));
+            waitSaved();
         }
 
         [Test]

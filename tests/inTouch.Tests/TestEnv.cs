@@ -60,10 +60,14 @@ namespace inTouch.Tests
     public abstract class UiTest
     {
         protected AForm form;
+        /// <summary>What the program prints, kept for the whole run: each save thread prints a line with 开始 when it starts and one with 结束 when it ends.</summary>
+        private static readonly StringWriter output = new StringWriter();
+        private static readonly TextWriter syncOutput = TextWriter.Synchronized(output);
 
         [SetUp]
         public void clean()
         {
+            Console.SetOut(syncOutput);
             foreach (string dir in new[] { AppConstant.userConfigDir, AppConstant.exeConfigDir })
             {
                 if (Directory.Exists(dir))
@@ -201,21 +205,27 @@ namespace inTouch.Tests
         }
 
         /// <summary>
-        /// Waits until the file can be read and satisfies done; saves run on their own threads. It is read
-        /// with write sharing, so that a save that starts meanwhile is not refused.
+        /// Waits until the file satisfies done. Saves run on their own threads; the file is read only while
+        /// none is running, since Mono refuses a save that reopens a file which a reader opened meanwhile.
         /// </summary>
         protected static XmlDocument waitXml(string file, Func<XmlDocument, bool> done)
         {
             XmlDocument doc = null;
             waitFor(() =>
             {
+                string printed;
+                lock (syncOutput)
+                {
+                    printed = output.ToString();
+                }
+                if (printed.Split('开').Length != printed.Split('结').Length)
+                {
+                    return false;
+                }
                 try
                 {
                     doc = new XmlDocument();
-                    using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
-                    {
-                        doc.Load(stream);
-                    }
+                    doc.Load(file);
                     return done(doc);
                 }
                 catch (Exception)

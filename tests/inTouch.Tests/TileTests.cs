@@ -152,6 +152,7 @@ namespace inTouch.Tests
             answer(f => { shown = new[] { f.Controls.Find("textBoxName", true)[0].Text, f.Controls.Find("textBoxUrl", true)[0].Text }; press(f, "取消"); });
             call(panel, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dir }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
             Assert.AreEqual(new[] { Path.GetFileName(dir), dir }, shown);
+            assertKeys(defaultKeys);
 
             answer(f => { shown = new[] { f.Controls.Find("textBoxName", true)[0].Text, f.Controls.Find("textBoxUrl", true)[0].Text }; fillTile(f, shown[0], shown[1], "N"); });
             call(panel, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
