@@ -44,23 +44,19 @@ namespace inTouch.Tests
         [Test]
         public void newerVersionAsksAndYesOpensTheDownload()
         {
-            // Mono's shell start here runs an executable file but hands no address to a browser, so the
-            // download address is a script that leaves a mark.
-            string mark = Path.GetTempFileName();
-            File.WriteAllText(mark + ".sh", "#!/bin/sh\necho opened >> '" + mark + "'\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x " + mark + ".sh") { UseShellExecute = false }).WaitForExit();
-            LeanCloudUtil.postObject("AppInfo", new Dictionary<string, object> { { "version", "9.0.0.0" }, { "downloadUrl", mark + ".sh" } });
+            string mark;
+            string script = markScript(out mark);
+            LeanCloudUtil.postObject("AppInfo", new Dictionary<string, object> { { "version", "9.0.0.0" }, { "downloadUrl", script } });
             try
             {
+                // Called here as checkOnlineThread calls it, on the test's thread, where the dialog can be
+                // answered; AForm exits when it returns true, which would end the test run.
                 string asked = null;
                 answer(f => { asked = message(f); press(f, "No"); });
-                start();
+                Assert.IsFalse(SysUtil.checkUpdateLoad());
                 Assert.AreEqual("发现新版本 9.0.0.0，是否更新？", asked);
                 Assert.AreEqual("", File.ReadAllText(mark));
-                Assert.IsFalse(form.IsDisposed);
-                form.Dispose();
 
-                // AForm exits when this returns true; the exit is left out here, as it would end the test run.
                 answer(f => press(f, "Yes"));
                 Assert.IsTrue(SysUtil.checkUpdateLoad());
                 waitFor(() => File.ReadAllText(mark) != "");

@@ -236,6 +236,18 @@ namespace inTouch.Tests
             return doc;
         }
 
+        /// <summary>
+        /// An executable script that adds a line to the file mark each time it runs. Mono's shell start here
+        /// runs an executable file but hands no address to a browser, so addresses that must open are these.
+        /// </summary>
+        protected static string markScript(out string mark)
+        {
+            mark = Path.GetTempFileName();
+            File.WriteAllText(mark + ".sh", "#!/bin/sh\necho opened >> '" + mark + "'\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + mark + ".sh") { UseShellExecute = false }).WaitForExit();
+            return mark + ".sh";
+        }
+
         /// <summary>Writes a page's sites file as the program saves it: name, url, key per site.</summary>
         protected static void writeSites(string id, params string[] nameUrlKey)
         {

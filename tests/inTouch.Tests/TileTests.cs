@@ -44,12 +44,8 @@ namespace inTouch.Tests
         [Test]
         public void tileOpensByClickAndByLetterAndSaysWhenItCannot()
         {
-            // Mono's shell start here runs an executable file but hands no address to a browser, so the
-            // tile that opens is a script that leaves a mark.
-            string mark = Path.GetTempFileName();
-            File.WriteAllText(mark + ".sh", "#!/bin/sh\necho opened >> '" + mark + "'\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x " + mark + ".sh") { UseShellExecute = false }).WaitForExit();
-            writeSites("siteNavigator", "脚本", mark + ".sh", "S", "不存在", "/no/such/place", "M");
+            string mark;
+            writeSites("siteNavigator", "脚本", markScript(out mark), "S", "不存在", "/no/such/place", "M");
             start();
 
             click(tile("S"));
