@@ -82,12 +82,16 @@ namespace inTouch.Tests
             start();
             addCustomPage("工作");
             addCustomPage("学习");
+            addCustomPage("游戏");
+            answer(f => press(f, "OK"));
+            menu(page(1), form, "delToolStripMenuItem");
+            waitSaved();
             string id = tabs.TabPages[2].Name;
             writeSites(id, "文档", "/tmp", "D");
             answer(f => { fill(f, "textBoxName", "读书"); press(f, "确定"); });
             menu(page(2), form, "renameToolStripMenuItem");
-            Assert.AreEqual(new[] { "1.导航桌面", "2.工作", "3.读书" }, tabTexts);
-            assertTabsFile("导航桌面", "工作", "读书");
+            Assert.AreEqual(new[] { "1.导航桌面", "2.学习", "3.读书" }, tabTexts);
+            assertTabsFile("导航桌面", "学习", "读书");
             waitXml(sitesFile(id), d => ((XmlElement)d.SelectSingleNode("sites")).GetAttribute("name") == "读书");
         }
 

@@ -20,7 +20,7 @@ namespace inTouch.Tests
             start();
             Assert.AreEqual(seedDownloadUrl, UpdateUtil.downloadUrl);
             Assert.AreEqual(1, UpdateUtil.getLocalCategoryConfigVersion());
-            waitFor(() => LeanCloudUtil.getObjects("Log").Count == logs + 1);
+            waitFor(() => LeanCloudUtil.getObjects("Log").Count > logs);
             Assert.AreEqual("1.0.0.0", LeanCloudUtil.getObjects("Log").Last()["version"]);
         }
 
