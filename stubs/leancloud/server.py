@@ -59,9 +59,9 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_POST(self):
         name = self.route()
+        if name == "":
+            self.answer(404, {"code": 404, "error": "Not found."})
         if not name:
-            if name == "":
-                self.answer(404, {"code": 404, "error": "Not found."})
             return
         try:
             obj = json.loads(self.rfile.read(int(self.headers.get("Content-Length", 0))) or b"null")
