@@ -206,7 +206,8 @@ namespace inTouch.Tests
 
         /// <summary>
         /// Waits until the file satisfies done. Saves run on their own threads; the file is read only while
-        /// none is running, since Mono refuses a save that reopens a file which a reader opened meanwhile.
+        /// none is running, and shares writing, since Mono refuses a save while a handle that does not share
+        /// writing is open, or one opened while the previous save still held the file.
         /// </summary>
         protected static XmlDocument waitXml(string file, Func<XmlDocument, bool> done)
         {
@@ -225,7 +226,10 @@ namespace inTouch.Tests
                 try
                 {
                     doc = new XmlDocument();
-                    doc.Load(file);
+                    using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        doc.Load(stream);
+                    }
                     return done(doc);
                 }
                 catch (Exception)
