@@ -78,9 +78,22 @@ namespace inTouch.Tests
             UpdateUtil.downloadUrl = string.Empty;
         }
 
+        /// <summary>No thread of the program is between its 开始 and 结束 lines.</summary>
+        private static bool threadsIdle()
+        {
+            string printed;
+            lock (syncOutput)
+            {
+                printed = output.ToString();
+            }
+            return printed.Split('开').Length == printed.Split('结').Length;
+        }
+
+        /// <summary>Lets the program's threads finish first, so that none reaches into the next test.</summary>
         [TearDown]
         public void closeAll()
         {
+            waitFor(threadsIdle);
             foreach (Form f in new ArrayList(Application.OpenForms))
             {
                 f.Dispose();
@@ -214,12 +227,7 @@ namespace inTouch.Tests
             XmlDocument doc = null;
             waitFor(() =>
             {
-                string printed;
-                lock (syncOutput)
-                {
-                    printed = output.ToString();
-                }
-                if (printed.Split('开').Length != printed.Split('结').Length)
+                if (!threadsIdle())
                 {
                     return false;
                 }
