@@ -57,14 +57,15 @@ namespace inTouch.Tools
         public static void obtainCategoryInfo()
         {
             Dictionary<string, object> category = LeanCloudUtil.getNewest("Category");
-            if (category != null && Convert.ToInt32(category["version"]) > categoryLocalVersion)
+            int version = category == null ? 0 : Convert.ToInt32(category["version"]);
+            if (version > categoryLocalVersion)
             {
                 if (!Directory.Exists(AppConstant.userConfigDir))
                 {
                     Directory.CreateDirectory(AppConstant.userConfigDir);
                 }
                 File.WriteAllText(AppConstant.categoryFileName, new JavaScriptSerializer().Serialize(category), Encoding.UTF8);
-                categoryLocalVersion = Convert.ToInt32(category["version"]);
+                categoryLocalVersion = version;
             }
         }
     }

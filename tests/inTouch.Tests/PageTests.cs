@@ -174,12 +174,7 @@ namespace inTouch.Tests
             tabs.SelectedIndex = 2;
             Application.DoEvents();
             Assert.AreEqual(new[] { "360导航", "百度", "文档" }, tiles(page(2).flowLayout).Select(t => t.name));
-            Assert.AreSame(contextMenu(page(2)), get(form, "contextMenuStripCustomPage"));
-        }
-
-        private static object contextMenu(Control c)
-        {
-            return c.ContextMenuStrip;
+            Assert.AreSame(page(2).ContextMenuStrip, get(form, "contextMenuStripCustomPage"));
         }
     }
 }
