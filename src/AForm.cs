@@ -5,6 +5,7 @@ using System.IO;
 using System.Media;
 using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -341,11 +342,16 @@ namespace inTouch
         /// </summary>
         public void saveTabs()
         {
+            // The tabs are listed here, on the UI thread; the save thread reads only this copy.
             Thread thread = new Thread(saveTabsThread);
-            thread.Start();
+            thread.Start(new System.Collections.ArrayList(tabControl1.TabPages));
         }
 
-        private void saveTabsThread()
+        /// <summary>
+        /// One save runs at a time, so two saves close together do not write the file at once.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        private void saveTabsThread(object tabPages)
         {
             Console.WriteLine("保存tab辅助线程开始...");
             XmlDocument doc = new XmlDocument();
@@ -358,7 +364,7 @@ namespace inTouch
             doc.AppendChild(xmldecl);
             XmlElement root = doc.CreateElement("tabs");
             doc.AppendChild(root);
-            foreach (TabPage tab in tabControl1.TabPages)
+            foreach (TabPage tab in (System.Collections.ArrayList)tabPages)
             {
                 // The tab name is stored without its "n." prefix; only the text after the first
                 // dot is kept, so "3.News" is saved as "News", and a name that itself holds a dot

@@ -61,7 +61,9 @@ namespace inTouch.Controls
             {
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
-                xml.Load(fullConfigFile);
+                // A malformed or partly written file shows as a page with no tile; the next save
+                // rewrites it.
+                try { xml.Load(fullConfigFile); } catch (XmlException) { xml.LoadXml("<sites/>"); }
                 XmlNode root = xml.SelectSingleNode("sites");
                 XmlNodeList sites = root.ChildNodes;
                 flowLayoutPanelSites.Controls.Clear();
@@ -71,7 +73,7 @@ namespace inTouch.Controls
                     NetItem ni = new NetItem(flowLayoutPanelSites);
                     // Children are read by position in the order saveSites writes them: name, url,
                     // key.
-                    ni.Init(props[0].InnerXml, props[1].InnerXml, props[2].InnerXml);
+                    ni.Init(props[0].InnerText, props[1].InnerText, props[2].InnerText);
                     ni.ContextMenuStrip = contextMenuStripSite;
                     flowLayoutPanelSites.Controls.Add(ni);
                 }
@@ -221,6 +223,7 @@ namespace inTouch.Controls
                 aform.curSites[ni.key] = ni;
                 UserConfigUtil.threadSaveSites(configFileName, sitePageName, flowLayout);
             }
+            editForm.Close();
         }
 
         /// <summary>
@@ -352,7 +355,7 @@ namespace inTouch.Controls
                 // children.
                 Point point = flowLayoutPanelSites.PointToClient(new Point(e.X, e.Y));
                 Control target = flowLayoutPanelSites.GetChildAtPoint(point);
-                if (target != null && dragged != target)
+                if (target is NetItem && dragged != target)
                 {
                     // The dragged tile takes the target's index and the tiles in between shift by
                     // one. Example: [A, B, C, +] with A dropped on C gives [B, C, A, +]. Flow

@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Threading;
 using inTouch.Controls;
@@ -16,12 +18,13 @@ namespace inTouch.Tools
     class UserConfigUtil
     {
         /// <summary>
-        /// Writes the visible NetItem children of groupControl as &lt;sites id
+        /// Writes the visible NetItems among controls as &lt;sites id
         /// name&gt;&lt;site&gt;… in control order, and that order is the tile order on reload.
         /// Other controls, such as the add button, are skipped. With no visible tile, the file is
-        /// not written at all.
+        /// written with no site, so deleted tiles stay deleted. One save or rename runs at a time.
         /// </summary>
-        public static void saveSites(string id, string pageName, Control groupControl)
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public static void saveSites(string id, string pageName, ICollection controls)
         {
             Console.WriteLine("线程保存site开始.....");
             if (!Directory.Exists(AppConstant.userConfigDir))
@@ -32,7 +35,7 @@ namespace inTouch.Tools
             // pages would load from a different file than they save to.
             string file = AppConstant.userConfigDir + "\\" + AppConstant.configFilePrefix + id + AppConstant.xmlSufix;
             List<NetItem> allNets = new List<NetItem>();
-            foreach (Control c in groupControl.Controls)
+            foreach (Control c in controls)
             {
                 if (c is NetItem)
                 {
@@ -43,56 +46,55 @@ namespace inTouch.Tools
                     }
                 }
             }
-            if (allNets.Count != 0)
+            XmlDocument xml = new XmlDocument();
+            xml.XmlResolver = null;
+            if (!Directory.Exists(AppConstant.userConfigDir))
             {
-                XmlDocument xml = new XmlDocument();
-                xml.XmlResolver = null;
-                if (!Directory.Exists(AppConstant.userConfigDir))
-                {
-                    Directory.CreateDirectory(AppConstant.userConfigDir);
-                }
-                if (File.Exists(file))
-                {
-                    // Load throws on a malformed existing file, so nothing is written. After a
-                    // successful load, RemoveAll empties the document, so no old content is
-                    // carried over.
-                    xml.Load(file);
-                    xml.RemoveAll();
-                }
-
-                //<?xml version="1.0" encoding="utf-8"?>
-                XmlNode xndclr = xml.CreateXmlDeclaration("1.0", "utf-8", "");
-                xml.AppendChild(xndclr);
-                XmlElement root = xml.CreateElement("sites");
-                root.SetAttribute("id", id);
-                root.SetAttribute("name", pageName);
-                xml.AppendChild(root);
-                foreach (NetItem ni in allNets)
-                {
-                    XmlElement site = xml.CreateElement("site");
-                    XmlElement name = xml.CreateElement("name");
-                    name.InnerText = ni.name;
-                    XmlElement url = xml.CreateElement("url");
-                    url.InnerText = ni.url;
-                    XmlElement key = xml.CreateElement("key");
-                    key.InnerText = ni.key;
-                    // SitePage_Load reads these children by position (0 name, 1 url, 2 key), so
-                    // this order must not change.
-                    site.AppendChild(name);
-                    site.AppendChild(url);
-                    site.AppendChild(key);
-                    root.AppendChild(site);
-                }
-                xml.Save(file);
+                Directory.CreateDirectory(AppConstant.userConfigDir);
             }
+            if (File.Exists(file))
+            {
+                // A malformed or partly written file is not read; it is rewritten whole. After
+                // a successful load, RemoveAll empties the document, so no old content is
+                // carried over.
+                try { xml.Load(file); } catch (XmlException) { }
+                xml.RemoveAll();
+            }
+
+            //<?xml version="1.0" encoding="utf-8"?>
+            XmlNode xndclr = xml.CreateXmlDeclaration("1.0", "utf-8", "");
+            xml.AppendChild(xndclr);
+            XmlElement root = xml.CreateElement("sites");
+            root.SetAttribute("id", id);
+            root.SetAttribute("name", pageName);
+            xml.AppendChild(root);
+            foreach (NetItem ni in allNets)
+            {
+                XmlElement site = xml.CreateElement("site");
+                XmlElement name = xml.CreateElement("name");
+                name.InnerText = ni.name;
+                XmlElement url = xml.CreateElement("url");
+                url.InnerText = ni.url;
+                XmlElement key = xml.CreateElement("key");
+                key.InnerText = ni.key;
+                // SitePage_Load reads these children by position (0 name, 1 url, 2 key), so
+                // this order must not change.
+                site.AppendChild(name);
+                site.AppendChild(url);
+                site.AppendChild(key);
+                root.AppendChild(site);
+            }
+            xml.Save(file);
             Console.WriteLine("线程保存site结束.....");
         }
 
         public static void threadSaveSites(string id, string pageName, Control groupControl)
         {
+            // The controls are listed here, on the UI thread; the save thread reads only this copy.
+            ArrayList controls = new ArrayList(groupControl.Controls);
             Thread thSave = new Thread(new ThreadStart(() =>
             {
-                saveSites(id, pageName, groupControl);
+                saveSites(id, pageName, controls);
             }));
             thSave.Start();
         }
@@ -108,8 +110,9 @@ namespace inTouch.Tools
 
         /// <summary>
         /// Only the root's name attribute changes. If the page has never been saved, no file exists
-        /// and nothing happens.
+        /// and nothing happens. A malformed file is rewritten as a page with no site.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void saveRenamePage(string name, string id)
         {
             Console.WriteLine("线程保存更名开始.....");
@@ -118,7 +121,7 @@ namespace inTouch.Tools
             {
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
-                xml.Load(file);
+                try { xml.Load(file); } catch (XmlException) { xml.LoadXml("<sites/>"); }
                 XmlElement root = xml.SelectSingleNode("sites") as XmlElement;
                 root.SetAttribute("name", name);
                 xml.Save(file);

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -93,6 +94,11 @@ namespace inTouch.Tests
             Assert.AreEqual(new[] { "1.导航桌面", "2.学习", "3.读书" }, tabTexts);
             assertTabsFile("导航桌面", "学习", "读书");
             waitXml(sitesFile(id), d => ((XmlElement)d.SelectSingleNode("sites")).GetAttribute("name") == "读书");
+
+            File.WriteAllText(sitesFile(id), "<sites><site>");
+            answer(f => { fill(f, "textBoxName", "笔记"); press(f, "确定"); });
+            menu(page(2), form, "renameToolStripMenuItem");
+            waitXml(sitesFile(id), d => ((XmlElement)d.SelectSingleNode("sites")).GetAttribute("name") == "笔记");
         }
 
         [Test]
@@ -160,7 +166,7 @@ namespace inTouch.Tests
             moreItems("影音资讯");
             addCustomPage("工作");
             string id = tabs.TabPages[2].Name;
-            answer(f => fillTile(f, "文档", "/tmp", "D"));
+            answer(f => fillTile(f, "文档", "http://docs.example/?a=1&b=2", "D"));
             Control panel = page(2).flowLayout;
             click(panel.Controls[panel.Controls.Count - 1]);
             waitXml(sitesFile(id), d => texts(d, "/sites/site/name").Contains("文档"));
@@ -174,6 +180,7 @@ namespace inTouch.Tests
             tabs.SelectedIndex = 2;
             Application.DoEvents();
             Assert.AreEqual(new[] { "360导航", "百度", "文档" }, tiles(page(2).flowLayout).Select(t => t.name));
+            Assert.AreEqual("http://docs.example/?a=1&b=2", tiles(page(2).flowLayout)[2].url);
             Assert.AreSame(page(2).ContextMenuStrip, get(form, "contextMenuStripCustomPage"));
         }
     }

@@ -124,6 +124,25 @@ namespace inTouch.Tests
             Assert.IsFalse(tiles(panel).Any(t => t.key == "Q"));
             Assert.IsFalse(form.curSites.ContainsKey("Q"));
             assertKeys("ABYFTJPWXC");
+
+            foreach (NetItem t in tiles(panel))
+            {
+                answer(f => press(f, "OK"));
+                menu(t, "delToolStripMenuItem");
+            }
+            assertKeys("");
+        }
+
+        [Test]
+        public void partlyWrittenPageFileShowsNoTileAndTheNextSaveRewritesIt()
+        {
+            Directory.CreateDirectory(AppConstant.userConfigDir);
+            File.WriteAllText(sitesFile("siteNavigator"), "<sites><site><name>百");
+            start();
+            Assert.AreEqual(0, tiles(panel).Count);
+            answer(f => fillTile(f, "新闻", "http://news.example/", "N"));
+            click(plus);
+            assertKeys("N");
         }
 
         [Test]
