@@ -532,10 +532,9 @@ namespace inTouch
                 newTp.Text = (tabControl1.TabPages.Count + 1) + "." + customSitePage.tabName;
                 // The id takes its uniqueness from the current time in file-time ticks, so two
                 // pages made within one tick would share an id.
-                long d = DateTime.Now.ToFileTime();
-                string tabName = "custom_" + d;
-                newTp.Name = tabName;
-                SitePage sitePage = new SitePage(this, tabName, customSitePage.tabName);
+                string tabId = AppConstant.custom + DateTime.Now.ToFileTime();
+                newTp.Name = tabId;
+                SitePage sitePage = new SitePage(this, tabId, customSitePage.tabName);
                 sitePage.ContextMenuStrip = contextMenuStripCustomPage;
                 newTp.Controls.Add(sitePage);
                 tabControl1.TabPages.Add(newTp);
