@@ -297,7 +297,7 @@ namespace inTouch
         void panelRight_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // 使用鼠标移动窗体 
-            if (((e.Button == MouseButtons.Left)) & (this.WindowState == FormWindowState.Normal))
+            if ((e.Button == MouseButtons.Left) && (this.WindowState == FormWindowState.Normal))
             {
                 ((Control)sender).Capture = false;
                 SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
@@ -355,9 +355,9 @@ namespace inTouch
         {
             Console.WriteLine("保存tab辅助线程开始...");
             XmlDocument doc = new XmlDocument();
-            if (File.Exists(inTouch.AppConstant.configTabFileName))
+            if (File.Exists(AppConstant.configTabFileName))
             {
-                doc.Load(inTouch.AppConstant.configTabFileName);
+                doc.Load(AppConstant.configTabFileName);
                 doc.RemoveAll();
             }
             XmlNode xmldecl = doc.CreateXmlDeclaration("1.0", "utf-8", "");
@@ -386,7 +386,7 @@ namespace inTouch
                 root.AppendChild(el);
                 // The file is rewritten after every tab, not once at the end; an interruption
                 // still leaves a well formed file holding the tabs written so far.
-                doc.Save(inTouch.AppConstant.configTabFileName);
+                doc.Save(AppConstant.configTabFileName);
             }
             Console.WriteLine("保存tab辅助线程结束...");
         }
@@ -432,7 +432,7 @@ namespace inTouch
         {
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
-                TabPage tpg = (TabPage)tabControl1.TabPages[i];
+                TabPage tpg = tabControl1.TabPages[i];
                 string tabName = tpg.Text;
                 // Renumbers every tab from 1 in its current order and drops the old number before
                 // the first dot, for example "4.News" at index 1 becomes "2.News".
