@@ -582,8 +582,8 @@ namespace inTouch
 
         void AForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is the Escape character; it hides the form and leaves it running in the tray.
-            if (e.KeyChar == 27)
+            // Esc hides the form and leaves it running in the tray.
+            if (e.KeyChar == (char)Keys.Escape)
             { this.Hide(); }
         }
 
@@ -608,11 +608,11 @@ namespace inTouch
                     }
                 }
             }
-            // KeyValue 49 to 57 are the digit keys 1 to 9; key 1 selects index 0. A digit above
+            // The digit keys 1 to 9 pick a tab; key 1 selects index 0. A digit above
             // the tab count gives an index past the end, for example 7 with five tabs gives 6.
-            if (e.KeyValue > 48 && e.KeyValue < 58)
+            if (e.KeyCode >= Keys.D1 && e.KeyCode <= Keys.D9)
             {
-                tabControl1.SelectedIndex = e.KeyValue - 49;
+                tabControl1.SelectedIndex = e.KeyCode - Keys.D1;
             }
 
         }
